@@ -20,22 +20,29 @@ namespace Horse.Tests
             {
                 // A search that hangs or ends is stopped, so the reads below fail instead of waiting.
                 limit.Token.Register(() => program.Kill(true));
-                for (int t = 0; t < 2; t++)
+                try
                 {
-                    Assert.Equal("Result:" + (t + 1), program.StandardOutput.ReadLine());
-                    tours[t] = new int[8, 8];
-                    for (int i = 0; i < 8; i++)
+                    for (int t = 0; t < 2; t++)
                     {
-                        string[] cells = program.StandardOutput.ReadLine().Split(' ', StringSplitOptions.RemoveEmptyEntries);
-                        Assert.Equal(8, cells.Length);
-                        for (int j = 0; j < 8; j++)
+                        Assert.Equal("Result:" + (t + 1), program.StandardOutput.ReadLine());
+                        tours[t] = new int[8, 8];
+                        for (int i = 0; i < 8; i++)
                         {
-                            tours[t][i, j] = int.Parse(cells[j]);
+                            string[] cells = program.StandardOutput.ReadLine().Split(' ', StringSplitOptions.RemoveEmptyEntries);
+                            Assert.Equal(8, cells.Length);
+                            for (int j = 0; j < 8; j++)
+                            {
+                                tours[t][i, j] = int.Parse(cells[j]);
+                            }
                         }
+                        Assert.Equal("", program.StandardOutput.ReadLine());
                     }
-                    Assert.Equal("", program.StandardOutput.ReadLine());
                 }
-                program.Kill(true);
+                finally
+                {
+                    // Stopped even when a read or check above fails, so no search is left running.
+                    program.Kill(true);
+                }
             }
             foreach (int[,] tour in tours)
             {
